@@ -49,10 +49,10 @@ namespace Pemula_C_part_1
 		}
 
 		[Fact]
-		public void ZeroDivisorGivesInfinityThenThrows()
+		public void ZeroDivisorGivesInfinityAndNaN()
 		{
-			Assert.Throws<DivideByZeroException>(() => Run("Budi\n7\n0\n"));
-			Assert.Contains("Hasil Pembagian : Infinity\n", output.ToString());
+			Run("Budi\n7\n0\n\n");
+			Assert.Contains("Hasil Pembagian : Infinity\nHasil Modulus : NaN\nangka 7 lebih besar dari 0", output.ToString());
 		}
 	}
 }
